@@ -1,0 +1,19 @@
+using UnityEngine;
+
+public class Scene5 : MonoBehaviour {
+	public Sprite[] hair;
+	int a;
+
+	// Use this for initialization
+	void Start () {
+		GameManager.Instance.counter = 0;
+
+	}
+	
+	public void onhair(){
+	}	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}
