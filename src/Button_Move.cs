@@ -17,7 +17,7 @@ public class Button_Move : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        DorbeVan.ShowAddBanner(DorbeVan.TeldetixAdPostion.TopCenter);
+        TeldetixAli.ShowAddBanner(TeldetixAli.TeldetixAdPostion.TopCenter);
         counter = 0;
         GameObject.Find("Spiral_02.1.2 Fairydust").GetComponent<ParticleSystem>().Play();
         GameObject.Find("particle1 (1)").GetComponent<AudioSource>().Play();
