@@ -98,6 +98,14 @@ public class Competition : MonoBehaviour
             }
             IndianKites[8].SetActive(true);
         }
+        if (PlayerPrefs.GetInt("IndianKites") == 10)
+        {
+            for (int i = 0; i < IndianKites.Length; i++)
+            {
+                IndianKites[i].SetActive(false);
+            }
+            IndianKites[9].SetActive(true);
+        }
 
         if (PlayerPrefs.GetInt("PakistanKites") == 1)
         {
@@ -923,18 +931,18 @@ public class Competition : MonoBehaviour
             yield return new WaitForSeconds(1.7f);
             iTween.MoveTo(GameObject.Find("Pakistancallout"), iTween.Hash("y", 4.5f, "time", 2.7f, "easetype", iTween.EaseType.linear, "islocal", true));
             yield return new WaitForSeconds(6f);
-            if (GameManager.Instance.win == 1)
-            {
-                LoadingScene.SceneNumber = 6;
-                Destroy(GameObject.Find("bgsound"));
-                SceneManager.LoadScene("LoadingScene");
-            }
-            if (GameManager.Instance.win == 2)
-            {
-                LoadingScene.SceneNumber = 7;
-                Destroy(GameObject.Find("bgsound"));
-                SceneManager.LoadScene("LoadingScene");
-            }
+        }
+        if (GameManager.Instance.win == 1)
+        {
+            LoadingScene.SceneNumber = 6;
+            Destroy(GameObject.Find("bgsound"));
+            SceneManager.LoadScene("LoadingScene");
+        }
+        if (GameManager.Instance.win == 2)
+        {
+            LoadingScene.SceneNumber = 7;
+            Destroy(GameObject.Find("bgsound"));
+            SceneManager.LoadScene("LoadingScene");
         }
     }
     public void next_Btn()

@@ -108,10 +108,11 @@ public class KitesSelection : MonoBehaviour
 
 	#region Indian Kites Selection
 	/// <summary>
-	/// Each Indian pick hides every kite, shows one, and records a group in
-	/// GameManager.Instance.next: kites 1 to 3 set 1, kites 4 to 6 set 2 and kites 7 to 9 set 3.
-	/// For example, Selected_Kites_5 shows IndianKites[4] and sets next to 2. Picking again simply
-	/// replaces the visible kite.
+	/// Each Indian pick hides every kite, shows one, saves the 1-based kite number under the
+	/// PlayerPrefs key IndianKites, and records a group in GameManager.Instance.next: kites 1 to 3
+	/// set 1, kites 4 to 6 set 2 and kites 7 to 9 set 3. For example, Selected_Kites_5 shows
+	/// IndianKites[4], stores 5 and sets next to 2. Picking again replaces the visible kite and
+	/// the stored number.
 	/// </summary>
 	public void Selected_Kites_1()
 	{
@@ -127,6 +128,7 @@ public class KitesSelection : MonoBehaviour
 		// btnindian and that side counts as unconfirmed again.
 		nextButtonindian = 1;
 		IndianKites[0].SetActive(true);
+		PlayerPrefs.SetInt("IndianKites",1);
 		// Every pick, on either side, plays the clicks sound and the three spiral particle
 		// systems, which must all be active objects for Find to reach them.
 		GameObject.Find("clicks").GetComponent<AudioSource>().Play();
@@ -143,6 +145,7 @@ public class KitesSelection : MonoBehaviour
 		}
 		GameManager.Instance.next = 1;
 		IndianKites[1].SetActive(true);
+		PlayerPrefs.SetInt("IndianKites",2);
 		glowindian.SetActive(true);
 		nextButtonindian = 1;
 		GameObject.Find("clicks").GetComponent<AudioSource>().Play();
@@ -159,6 +162,7 @@ public class KitesSelection : MonoBehaviour
 		}
 		GameManager.Instance.next = 1;
 		IndianKites[2].SetActive(true);
+		PlayerPrefs.SetInt("IndianKites",3);
 		glowindian.SetActive(true);
 		nextButtonindian = 1;
 		GameObject.Find("clicks").GetComponent<AudioSource>().Play();
@@ -175,6 +179,7 @@ public class KitesSelection : MonoBehaviour
 		}
 		GameManager.Instance.next = 2;
 		IndianKites[3].SetActive(true);
+		PlayerPrefs.SetInt("IndianKites",4);
 		glowindian.SetActive(true);
 		nextButtonindian = 1;
 		GameObject.Find("clicks").GetComponent<AudioSource>().Play();
@@ -191,6 +196,7 @@ public class KitesSelection : MonoBehaviour
 		}
 		GameManager.Instance.next = 2;
 		IndianKites[4].SetActive(true);
+		PlayerPrefs.SetInt("IndianKites",5);
 		glowindian.SetActive(true);
 		nextButtonindian = 1;
 		GameObject.Find("clicks").GetComponent<AudioSource>().Play();
@@ -207,6 +213,7 @@ public class KitesSelection : MonoBehaviour
 		}
 		GameManager.Instance.next = 2;
 		IndianKites[5].SetActive(true);
+		PlayerPrefs.SetInt("IndianKites",6);
 		glowindian.SetActive(true);
 		nextButtonindian = 1;
 		GameObject.Find("clicks").GetComponent<AudioSource>().Play();
@@ -223,6 +230,7 @@ public class KitesSelection : MonoBehaviour
 		}
 		GameManager.Instance.next = 3;
 		IndianKites[6].SetActive(true);
+		PlayerPrefs.SetInt("IndianKites",7);
 		glowindian.SetActive(true);
 		nextButtonindian = 1;
 		GameObject.Find("clicks").GetComponent<AudioSource>().Play();
@@ -239,6 +247,7 @@ public class KitesSelection : MonoBehaviour
 		}
 		GameManager.Instance.next = 3;
 		IndianKites[7].SetActive(true);
+		PlayerPrefs.SetInt("IndianKites",8);
 		glowindian.SetActive(true);
 		nextButtonindian = 1;
 		GameObject.Find("clicks").GetComponent<AudioSource>().Play();
@@ -255,6 +264,7 @@ public class KitesSelection : MonoBehaviour
 		}
 		GameManager.Instance.next = 3;
 		IndianKites[8].SetActive(true);
+		PlayerPrefs.SetInt("IndianKites",9);
 		glowindian.SetActive(true);
 		nextButtonindian = 1;
 		GameObject.Find("clicks").GetComponent<AudioSource>().Play();
@@ -274,6 +284,7 @@ public class KitesSelection : MonoBehaviour
 			IndianKites[i].SetActive(false);
 		}
 		IndianKites[9].SetActive(true);
+		PlayerPrefs.SetInt("IndianKites",10);
 		glowindian.SetActive(true);
 		nextButtonindian = 1;
 		GameObject.Find("clicks").GetComponent<AudioSource>().Play();
@@ -285,7 +296,7 @@ public class KitesSelection : MonoBehaviour
 
 	#region Pakistani Kites Selection
 	/// <summary>
-	/// Pakistani picks work like the Indian ones, but instead of a group they save the 1-based kite
+	/// Pakistani picks work like the Indian ones, but record no group; they save the 1-based kite
 	/// number under the PlayerPrefs key PakistanKites. Select_Kites_3, for instance, shows
 	/// PakistanKites[2] and stores 3. Each new pick overwrites the stored number, and PlayerPrefs
 	/// keeps it beyond this scene.
