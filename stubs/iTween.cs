@@ -14,6 +14,7 @@ public class iTween : MonoBehaviour
 	public enum LoopType { none, loop, pingPong }
 
 	string kind;
+	Hashtable args;
 	bool local, shake;
 	Vector3[] points;
 	Vector3 amount;
@@ -31,38 +32,30 @@ public class iTween : MonoBehaviour
 
 	public static void MoveTo(GameObject target, Hashtable args)
 	{
-		iTween t = Launch(target, "position", args);
-		Vector3 start = t.Get();
-		if (args["path"] is Vector3[]) t.Begin(new[] { start }.Concat((Vector3[])args["path"]).ToArray(), args);
-		else t.Begin(new[] { start, args["position"] is Vector3 ? (Vector3)args["position"] : Axes(start, args) }, args);
+		Launch(target, "position", args, start => args["path"] is Vector3[] ? new[] { start }.Concat((Vector3[])args["path"]).ToArray()
+			: new[] { start, args["position"] is Vector3 ? (Vector3)args["position"] : Axes(start, args) });
 	}
 
 	public static void ScaleTo(GameObject target, Hashtable args)
 	{
-		iTween t = Launch(target, "scale", args);
-		t.Begin(new[] { t.Get(), Axes(t.Get(), args) }, args);
+		Launch(target, "scale", args, start => new[] { start, Axes(start, args) });
 	}
 
 	public static void RotateTo(GameObject target, Hashtable args)
 	{
-		iTween t = Launch(target, "rotation", args);
-		t.Begin(new[] { t.Get(), Axes(t.Get(), args) }, args);
+		Launch(target, "rotation", args, start => new[] { start, Axes(start, args) });
 	}
 
 	// The amounts are whole turns.
 	public static void RotateBy(GameObject target, Hashtable args)
 	{
-		iTween t = Launch(target, "rotation", args);
-		t.Begin(new[] { t.Get(), t.Get() + Axes(new Vector3(), args) * 360 }, args);
+		Launch(target, "rotation", args, start => new[] { start, start + Axes(new Vector3(), args) * 360 });
 	}
 
 	// Shakes the angles at random within the amount around where they stood.
 	public static void ShakeRotation(GameObject target, Hashtable args)
 	{
-		iTween t = Launch(target, "rotation", args);
-		t.shake = true;
-		t.amount = Axes(new Vector3(), args);
-		t.Begin(new[] { t.Get(), t.Get() }, args);
+		Launch(target, "rotation", args, start => new[] { start, start }).shake = true;
 	}
 
 	public static void Stop(GameObject target)
@@ -70,15 +63,23 @@ public class iTween : MonoBehaviour
 		foreach (iTween t in target.components.OfType<iTween>().ToList()) Destroy(t);
 	}
 
-	// A new tween of the same kind replaces the one running on the object.
-	static iTween Launch(GameObject target, string kind, Hashtable args)
+	// A new tween of the same kind replaces the one running on the object; the same tween asked
+	// for again keeps running.
+	static iTween Launch(GameObject target, string kind, Hashtable args, Func<Vector3, Vector3[]> path)
 	{
-		foreach (iTween old in target.components.OfType<iTween>().Where(o => o.kind == kind).ToList()) Destroy(old);
+		iTween old = target.components.OfType<iTween>().FirstOrDefault(o => o.kind == kind);
+		if (old != null && old.args.Count == args.Count && args.Keys.Cast<object>().All(k => Equals(old.args[k], args[k]))) return old;
+		if (old != null) Destroy(old);
 		iTween t = target.AddComponent<iTween>();
 		t.kind = kind;
+		t.args = args;
 		t.local = kind != "position" || Equals(args["islocal"], true);
 		t.ease = args["easetype"] is EaseType ? (EaseType)args["easetype"] : EaseType.linear;
 		t.loop = args["looptype"] is LoopType ? (LoopType)args["looptype"] : LoopType.none;
+		t.amount = Axes(new Vector3(), args);
+		t.points = path(t.Get());
+		// Over "time" seconds, or at "speed" units a second where that is given.
+		t.duration = args.ContainsKey("speed") ? t.Length() / Convert.ToSingle(args["speed"]) : args.ContainsKey("time") ? Convert.ToSingle(args["time"]) : 1f;
 		return t;
 	}
 
@@ -88,13 +89,6 @@ public class iTween : MonoBehaviour
 		if (args.ContainsKey("y")) v.y = Convert.ToSingle(args["y"]);
 		if (args.ContainsKey("z")) v.z = Convert.ToSingle(args["z"]);
 		return v;
-	}
-
-	// Over "time" seconds, or at "speed" units a second where that is given.
-	void Begin(Vector3[] path, Hashtable args)
-	{
-		points = path;
-		duration = args.ContainsKey("speed") ? Length() / Convert.ToSingle(args["speed"]) : args.ContainsKey("time") ? Convert.ToSingle(args["time"]) : 1f;
 	}
 
 	float Length()

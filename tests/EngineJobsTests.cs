@@ -8,14 +8,11 @@ public class EngineJobsTests
 	public void NextButtonHandsItsNumberToTheLoadingScene()
 	{
 		Scenes.Fresh();
-		Scenes.MainCamera();
-		Scenes.Sounds("clicks");
-		KitesSelection selection = Scenes.Make<KitesSelection>("KitesSelection");
-		selection.next_Btn();
+		Screens.Selection().next_Btn();
 		Scenes.Run(0);
 		Assert.Equal("LoadingScene", Scenes.Active.name);
 
-		Scenes.Make<LoadingScene>("Loading");
+		Screens.Make<LoadingScene>("Loading");
 		Scenes.Run(0);
 		Assert.Equal(5, Scenes.Active.buildIndex);
 	}
@@ -24,13 +21,13 @@ public class EngineJobsTests
 	public void ShampooFollowsThePointerUntilItsDragIsDestroyed()
 	{
 		Scenes.Fresh();
-		Scenes.MainCamera();
-		Scenes.Obj("bg");
-		Scenes.Obj("shampoo_lid");
-		Scenes.Particles("part");
-		GameObject shampoo = Scenes.Tk("shampoo", null, "", true).gameObject;
+		Screens.MainCamera();
+		Screens.Obj("bg");
+		Screens.Obj("shampoo_lid");
+		Screens.Particles("part");
+		GameObject shampoo = Screens.Tk("shampoo", null, "", true).gameObject;
 		shampoo.transform.position = new Vector3(1, 1, 3);
-		Scenes.Make<Scene3>("Scene3").onshampoo();
+		Screens.Make<Scene3>("Scene3").onshampoo();
 
 		Input.mousePosition = new Vector3(100, 200, 0);
 		shampoo.SendMessage("OnMouseDrag");
