@@ -65,7 +65,7 @@ public static class Program
 	}
 
 	// Runs frames until the condition holds, as a player waits for the screen.
-	static void WaitFor(Func<bool> condition)
+	public static void WaitFor(Func<bool> condition)
 	{
 		for (int i = 0; i < 600 && !condition(); i++)
 		{

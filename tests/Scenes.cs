@@ -27,6 +27,9 @@ static class Scenes
 	// The mouse-up that the host sends to a clicked object.
 	public static void Click(string name) { GameObject.Find(name).SendMessage("OnMouseUp"); }
 
+	// A trigger contact as the physics engine delivers it: only from an enabled collider.
+	public static void Touch(GameObject target, Collider other) { if (other.enabled) target.SendMessage("OnTriggerEnter", other); }
+
 	public static void Run(float seconds) { Host.Run(seconds); }
 
 	// What the stand-ins write to the console while the action runs.
