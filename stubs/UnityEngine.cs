@@ -96,7 +96,7 @@ namespace UnityEngine
 
 		public void StartCoroutine(string methodName) { Host.Call(this, methodName, null); }
 		public void StartCoroutine(IEnumerator routine) { Host.StartRoutine(this, routine); }
-		public void Invoke(string methodName, float time) { Host.invokes.Add(Tuple.Create(this, methodName, Time.time + time)); }
+		public void Invoke(string methodName, float time) { Host.invokes.Add(Tuple.Create(this, methodName, Host.now + time)); }
 		public static void print(object message) { Debug.Log(message); }
 	}
 
@@ -291,10 +291,11 @@ namespace UnityEngine
 	// The host's part: the frame loop.
 	public static class Host
 	{
-		class Routine { public MonoBehaviour owner; public IEnumerator body; public float wake; }
+		class Routine { public MonoBehaviour owner; public IEnumerator body; public double wake; }
 		static readonly List<Routine> routines = new List<Routine>();
-		internal static readonly List<Tuple<MonoBehaviour, string, float>> invokes = new List<Tuple<MonoBehaviour, string, float>>();
-		const float Slack = 1e-4f;
+		internal static readonly List<Tuple<MonoBehaviour, string, double>> invokes = new List<Tuple<MonoBehaviour, string, double>>();
+		internal static double now;
+		const double Slack = 1e-6;
 
 		// Runs frames at Time.deltaTime for the given span of game time (one frame at least).
 		public static void Run(float seconds)
@@ -305,7 +306,8 @@ namespace UnityEngine
 
 		static void Frame()
 		{
-			Time.time += Time.deltaTime;
+			now += Time.deltaTime;
+			Time.time = (float)now;
 			foreach (MonoBehaviour mb in Live())
 				if (!mb.started && mb && mb.enabled && mb.gameObject.activeInHierarchy) { mb.started = true; Call(mb, "Start", null); }
 			foreach (MonoBehaviour mb in Live())
@@ -313,10 +315,10 @@ namespace UnityEngine
 			foreach (Routine r in routines.ToList())
 			{
 				if (!r.owner || !r.owner.gameObject.activeInHierarchy) routines.Remove(r);
-				else if (Time.time + Slack >= r.wake) Step(r);
+				else if (now + Slack >= r.wake) Step(r);
 			}
 			foreach (var call in invokes.ToList())
-				if (Time.time + Slack >= call.Item3) { invokes.Remove(call); if (call.Item1) Call(call.Item1, call.Item2, null); }
+				if (now + Slack >= call.Item3) { invokes.Remove(call); if (call.Item1) Call(call.Item1, call.Item2, null); }
 			Input.EndFrame();
 			SceneManager.EndFrame();
 		}
@@ -344,7 +346,7 @@ namespace UnityEngine
 		{
 			if (!r.body.MoveNext()) { routines.Remove(r); return; }
 			var wait = r.body.Current as WaitForSeconds;
-			r.wake = Time.time + (wait == null ? 0 : wait.seconds);
+			r.wake = now + (wait == null ? 0 : wait.seconds);
 		}
 	}
 }
