@@ -11,6 +11,8 @@ public class Scene5 : MonoBehaviour {
 	}
 	
 	public void onhair(){
+		GameObject.Find ("hair").GetComponent<SpriteRenderer> ().sprite = hair [a];
+		a = (a + 1) % hair.Length;
 	}	
 	// Update is called once per frame
 	void Update () {
