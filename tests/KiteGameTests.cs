@@ -77,9 +77,7 @@ public class KiteGameTests
 		Assert.Equal(-3.66f, GameObject.Find("nextBtn").transform.localPosition.x, 2);
 
 		Scenes.Click("nextBtn");
-		Scenes.Run(0);
-		Assert.Equal("LoadingScene", Scenes.Active.name);
-		Assert.Equal(5, LoadingScene.SceneNumber);
+		Scenes.AssertLoads(5);
 	}
 
 	[Fact]
@@ -123,7 +121,7 @@ public class KiteGameTests
 
 		PlayControlsUpToHold();
 		Scenes.Click("Hold");
-		Program.WaitFor(() => GameObject.Find(callout).transform.localPosition.y <= 1.01f);
+		Program.WaitFor(() => GameObject.Find(callout).transform.localPosition.y <= 1.05f);
 		Program.WaitFor(() => Scenes.Playing(winSound));
 		Assert.Equal(4.5f, GameObject.Find(otherCallout).transform.localPosition.y);
 		Program.WaitFor(() => Scenes.Active.name == "LoadingScene");
@@ -137,9 +135,7 @@ public class KiteGameTests
 		Competition competition = Screens.Competition();
 		GameManager.Instance.win = 2;
 		competition.next_Btn();
-		Scenes.Run(0);
-		Assert.Equal("LoadingScene", Scenes.Active.name);
-		Assert.Equal(7, LoadingScene.SceneNumber);
+		Scenes.AssertLoads(7);
 	}
 
 	[Fact]

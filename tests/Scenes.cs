@@ -10,11 +10,11 @@ using Xunit;
 static class Scenes
 {
 	// An empty scene, with nothing stored and no step of a spa screen running.
-	public static void Fresh()
+	public static void Fresh(string scene = "Test")
 	{
 		foreach (GameObject old in Screens.Built) UnityEngine.Object.Destroy(old);
 		Screens.Built.Clear();
-		SceneManager.LoadScene("Test");
+		SceneManager.LoadScene(scene);
 		Host.Run(0);
 		PlayerPrefs.DeleteAll();
 		GameManager g = GameManager.Instance;
@@ -29,6 +29,14 @@ static class Scenes
 
 	// A trigger contact as the physics engine delivers it: only from an enabled collider.
 	public static void Touch(GameObject target, Collider other) { if (other.enabled) target.SendMessage("OnTriggerEnter", other); }
+
+	// Runs the frame in which a screen's load takes effect: the loading screen, handed the number.
+	public static void AssertLoads(int sceneNumber)
+	{
+		Host.Run(0);
+		Assert.Equal("LoadingScene", Active.name);
+		Assert.Equal(sceneNumber, LoadingScene.SceneNumber);
+	}
 
 	public static void Run(float seconds) { Host.Run(seconds); }
 
