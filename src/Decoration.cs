@@ -127,7 +127,7 @@ public class Decoration : MonoBehaviour {
 	{
 		GameObject.Find ("particlesound").GetComponent<AudioSource> ().Play ();
 		if (btn > 2) {
-			if (SceneManager.GetActiveScene().name=="Decoration" && GameObject.Find ("lens" + btn).GetComponent<RewardedButton> ()) {
+			if (SceneManager.GetActiveScene().name=="Decoration" && GameObject.Find ("lens" + (btn - 1)).GetComponent<RewardedButton> ()) {
 				return;
 			}
 		}

@@ -270,7 +270,7 @@ public class SpaGardenTests
 			Item("necklace" + i, locked && i > 1);
 			Item("crown" + i, locked && i > 1);
 		}
-		for (int i = 0; i <= 6; i++)
+		for (int i = 0; i <= 5; i++)
 		{
 			Item("lens" + i, locked && i > 1);
 		}
@@ -317,6 +317,7 @@ public class SpaGardenTests
 		decoration.ongrid1(2);
 		decoration.ongrid2(2);
 		decoration.ongrid3(3);
+		decoration.ongrid3(6);
 		Assert.All(new[] { "GameObject", "GameObject1", "GameObject4", "GameObject2" }, part => Assert.Null(GameObject.Find(part).GetComponent<SpriteRenderer>().sprite));
 		decoration.ongrid(1);
 		decoration.ongrid3(2);
@@ -328,20 +329,23 @@ public class SpaGardenTests
 	public void WatchedAdUnlocksTheItemForGood()
 	{
 		Scenes.Fresh("Decoration");
-		GameObject item = Item("crown3", true);
+		Decoration decoration = Decor(true);
+		GameObject item = GameObject.Find("lens2");
 		Scenes.Run(0);
 		Assert.True(item.GetComponent<Button>().interactable);
 		item.GetComponent<Button>().OnPointerClick(new PointerEventData());
 		Assert.False(item.GetComponent<RewardedButton>());
-		Assert.Null(GameObject.Find("crown3 video"));
-		Assert.Equal(1, PlayerPrefs.GetInt("crown3"));
+		Assert.Null(GameObject.Find("lens2 video"));
+		Assert.Equal(1, PlayerPrefs.GetInt("lens2"));
+		decoration.ongrid3(3);
+		Assert.True(Sprite("GameObject2") == "lens2" && Sprite("GameObject3") == "lens2");
 
 		UnityEngine.SceneManagement.SceneManager.LoadScene("Decoration");
 		Scenes.Run(0);
-		item = Item("crown3", true);
+		item = Item("lens2", true);
 		Scenes.Run(0);
 		Assert.False(item.GetComponent<RewardedButton>());
-		Assert.Null(GameObject.Find("crown3 video"));
+		Assert.Null(GameObject.Find("lens2 video"));
 	}
 
 	// A garden tool: a UI button wired to its handler, with its animation.
