@@ -932,18 +932,7 @@ public class Competition : MonoBehaviour
             iTween.MoveTo(GameObject.Find("Pakistancallout"), iTween.Hash("y", 4.5f, "time", 2.7f, "easetype", iTween.EaseType.linear, "islocal", true));
             yield return new WaitForSeconds(6f);
         }
-        if (GameManager.Instance.win == 1)
-        {
-            LoadingScene.SceneNumber = 6;
-            Destroy(GameObject.Find("bgsound"));
-            SceneManager.LoadScene("LoadingScene");
-        }
-        if (GameManager.Instance.win == 2)
-        {
-            LoadingScene.SceneNumber = 7;
-            Destroy(GameObject.Find("bgsound"));
-            SceneManager.LoadScene("LoadingScene");
-        }
+        next_Btn();
     }
     public void next_Btn()
     {
