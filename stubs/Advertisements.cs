@@ -1,5 +1,5 @@
-// Stand-in for Unity Ads (UnityEngine.Advertisements). There is no ad network here: an ad is always
-// ready, and Show reports it watched to the end.
+// Stand-in for Unity Ads (UnityEngine.Advertisements). There is no ad network here: an ad is ready
+// unless the host says none is loaded, and Show reports it watched to the end.
 using System;
 
 namespace UnityEngine.Advertisements
@@ -13,7 +13,10 @@ namespace UnityEngine.Advertisements
 
 	public static class Advertisement
 	{
-		public static bool IsReady(string placementId) { return true; }
+		// The host's part: whether an ad is loaded.
+		public static bool loaded = true;
+
+		public static bool IsReady(string placementId) { return loaded; }
 
 		public static void Show(string placementId, ShowOptions options)
 		{

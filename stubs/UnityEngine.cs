@@ -308,10 +308,12 @@ namespace UnityEngine
 		{
 			now += Time.deltaTime;
 			Time.time = (float)now;
-			foreach (MonoBehaviour mb in Live())
+			List<MonoBehaviour> live = Live();
+			foreach (MonoBehaviour mb in live)
 				if (!mb.started && mb && mb.enabled && mb.gameObject.activeInHierarchy) { mb.started = true; Call(mb, "Start", null); }
-			foreach (MonoBehaviour mb in Live())
-				if (mb.started && mb && mb.enabled && mb.gameObject.activeInHierarchy) Call(mb, "Update", null);
+			// As in Unity, a script destroyed earlier in this frame still gets this frame's Update.
+			foreach (MonoBehaviour mb in live)
+				if (mb.started && mb.enabled && mb.gameObject.activeInHierarchy) Call(mb, "Update", null);
 			foreach (Routine r in routines.ToList())
 			{
 				if (!r.owner || !r.owner.gameObject.activeInHierarchy) routines.Remove(r);

@@ -9,7 +9,7 @@ using Xunit;
 // The host's part for the tests; the objects come from the example's Screens, as a scene holds them.
 static class Scenes
 {
-	// An empty scene, with nothing stored and no step of a spa screen running.
+	// An empty scene, with nothing stored, an ad loaded and no step of a spa screen running.
 	public static void Fresh(string scene = "Test")
 	{
 		foreach (GameObject old in Screens.Built) UnityEngine.Object.Destroy(old);
@@ -17,6 +17,7 @@ static class Scenes
 		SceneManager.LoadScene(scene);
 		Host.Run(0);
 		PlayerPrefs.DeleteAll();
+		UnityEngine.Advertisements.Advertisement.loaded = true;
 		GameManager g = GameManager.Instance;
 		g.start_ani1 = g.start_ani2 = g.start_ani3 = g.start_ani4 = false;
 	}
