@@ -1,5 +1,6 @@
 using System.Linq;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 using Xunit;
 
 public class KiteGameTests
@@ -24,10 +25,11 @@ public class KiteGameTests
 		Assert.Equal(new[] { "Hold" }, Lit());
 	}
 
+	// Held for several frames.
 	static void PressEscape()
 	{
 		Input.SetKey(KeyCode.Escape, true);
-		Scenes.Run(0);
+		Scenes.Run(0.5f);
 		Input.SetKey(KeyCode.Escape, false);
 		Scenes.Run(0);
 	}
@@ -240,7 +242,10 @@ public class KiteGameTests
 		if (screen == "back button") Screens.Make<BackButton>("back").goToScene = "Decoration";
 		Scenes.Run(0.5f);
 		Assert.Equal("Test", Scenes.Active.name);
-		PressEscape();
+		// The scene gone back to has a back button of its own: one press goes back one step.
+		System.Action<Scene, LoadSceneMode> backAgain = (loaded, mode) => Screens.Make<BackButton>("back").goToScene = "Main";
+		SceneManager.sceneLoaded += backAgain;
+		try { PressEscape(); } finally { SceneManager.sceneLoaded -= backAgain; }
 		Assert.Equal(scene, Scenes.Active.name);
 	}
 }
