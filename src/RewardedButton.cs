@@ -26,6 +26,7 @@ public class RewardedButton : MonoBehaviour
         {
             myButton.onClick.RemoveListener(ShowAd);
 
+            this.enabled = false;
             Destroy(this);
             Destroy(this.videoIcon);
             myButton.interactable = true;

@@ -340,12 +340,15 @@ public class SpaGardenTests
 		decoration.ongrid3(3);
 		Assert.True(Sprite("GameObject2") == "lens2" && Sprite("GameObject3") == "lens2");
 
+		// Loaded again while no ad is loaded, the unlocked item still answers.
 		UnityEngine.SceneManagement.SceneManager.LoadScene("Decoration");
 		Scenes.Run(0);
 		item = Item("lens2", true);
+		UnityEngine.Advertisements.Advertisement.loaded = false;
 		Scenes.Run(0);
 		Assert.False(item.GetComponent<RewardedButton>());
 		Assert.Null(GameObject.Find("lens2 video"));
+		Assert.True(item.GetComponent<Button>().interactable);
 	}
 
 	// A garden tool: a UI button wired to its handler, with its animation.
