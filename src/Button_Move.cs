@@ -246,6 +246,7 @@ public class Button_Move : MonoBehaviour
         GameObject.Find("plant").GetComponent<Animator>().enabled = false;
         GameObject.Find("water_pour (1)").GetComponent<AudioSource>().Stop();
         iTween.MoveTo(GameObject.Find("water-tool 1"), iTween.Hash("Position", new Vector3(90f, -45f, 0f), "time", 3f, "islocal", true));
+        yield return new WaitForSeconds(2);
         water_tool_1.gameObject.SetActive(false);
         water_tool_2.gameObject.SetActive(true);
     }

@@ -742,7 +742,7 @@ public class Competition : MonoBehaviour
         iTween.MoveTo(GameObject.Find("PakistaniLongThreads"), iTween.Hash("x",1.74f, "y",2.29f, "time", 1.1f, "easetype", iTween.EaseType.linear, "islocal", true));
         iTween.ScaleTo(GameObject.Find("PakistanKites"), iTween.Hash("x", 0.8305996f, "y", 0.8305996f, "time", 1.1f, "easetype", iTween.EaseType.linear, "islocal", true));
         iTween.ScaleTo(GameObject.Find("PakistaniLongThreads"), iTween.Hash("x", 0.8305996f, "y", 0.8305996f, "time", 1.1f, "easetype", iTween.EaseType.linear, "islocal", true));
-        yield return new WaitForSeconds(0.1f);
+        yield return new WaitForSeconds(1.1f);
         GameObject.Find("chs").GetComponent<AudioSource>().Stop();
         GameObject.Find("kites").GetComponent<AudioSource>().Stop();
         GameObject.Find("up").GetComponent<tk2dButton>().enabled = true;
