@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class Scene5 : MonoBehaviour {
 	public Sprite[] hair;
-	int a;
+	int nextHair;
 
 	// Use this for initialization
 	void Start () {
@@ -11,8 +11,8 @@ public class Scene5 : MonoBehaviour {
 	}
 	
 	public void onhair(){
-		GameObject.Find ("hair").GetComponent<SpriteRenderer> ().sprite = hair [a];
-		a = (a + 1) % hair.Length;
+		GameObject.Find ("hair").GetComponent<SpriteRenderer> ().sprite = hair [nextHair];
+		nextHair = (nextHair + 1) % hair.Length;
 	}	
 	// Update is called once per frame
 	void Update () {
