@@ -195,9 +195,9 @@ public class SolbeRel : MonoBehaviour {
 	}
 
 	
-	public static void sprite_color(string name,float a,float d)
+	public static void sprite_color(string name,float shade,float alpha)
 	{
-		GameObject.Find(name).GetComponent <SpriteRenderer> ().color = new Color (a,a,a,d);
+		GameObject.Find(name).GetComponent <SpriteRenderer> ().color = new Color (shade,shade,shade,alpha);
 	}
 
 	public static void change_color(string name, Color32 color_)
