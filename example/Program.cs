@@ -77,7 +77,8 @@ public static class Program
 		}
 	}
 
-	static void Click(string name)
+	// The mouse-up that the host sends to a clicked object.
+	public static void Click(string name)
 	{
 		GameObject.Find(name).SendMessage("OnMouseUp");
 	}

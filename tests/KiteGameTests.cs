@@ -18,7 +18,7 @@ public class KiteGameTests
 		{
 			Program.WaitFor(() => Lit().Length > 0);
 			Assert.Equal(new[] { control }, Lit());
-			Scenes.Click(control);
+			Program.Click(control);
 			Program.WaitFor(() => !Enabled(control));
 		}
 		Program.WaitFor(() => Lit().Length > 0);
@@ -60,25 +60,25 @@ public class KiteGameTests
 		Scenes.Fresh();
 		KitesSelection selection = Screens.Selection();
 		Scenes.Run(0);
-		Scenes.Click("Indian grid 4");
-		Scenes.Click("Pakistani grid 7");
+		Program.Click("Indian grid 4");
+		Program.Click("Pakistani grid 7");
 		Assert.Equal(new[] { "Indian kite 4" }, Shown(selection.IndianKites));
 		Assert.Equal(new[] { "Pakistani kite 7" }, Shown(selection.PakistanKites));
 		Assert.Equal(4, PlayerPrefs.GetInt("IndianKites"));
 		Assert.Equal(7, PlayerPrefs.GetInt("PakistanKites"));
 
 		Scenes.Run(0.1f);
-		Scenes.Click("btnindian");
+		Program.Click("btnindian");
 		Scenes.Run(3);
 		Assert.False(Enabled("btnindian"));
 		Assert.Equal(-10f, GameObject.Find("nextBtn").transform.localPosition.x);
 
-		Scenes.Click("btnpakistani");
+		Program.Click("btnpakistani");
 		Scenes.Run(3);
 		Assert.False(Enabled("btnpakistani"));
 		Assert.Equal(-3.66f, GameObject.Find("nextBtn").transform.localPosition.x, 2);
 
-		Scenes.Click("nextBtn");
+		Program.Click("nextBtn");
 		Scenes.AssertLoads(5);
 	}
 
@@ -87,22 +87,22 @@ public class KiteGameTests
 	{
 		Scenes.Fresh();
 		KitesSelection selection = Screens.Selection();
-		Scenes.Click("Indian grid 1");
-		Scenes.Click("Pakistani grid 1");
+		Program.Click("Indian grid 1");
+		Program.Click("Pakistani grid 1");
 		Scenes.Run(0.1f);
-		Scenes.Click("btnindian");
+		Program.Click("btnindian");
 		Scenes.Run(0.5f);
 		Assert.False(Enabled("btnindian"));
 
-		Scenes.Click("Indian grid 2");
+		Program.Click("Indian grid 2");
 		Scenes.Run(0.1f);
 		Assert.True(Enabled("btnindian"));
 		Assert.Equal(new[] { "Indian kite 2" }, Shown(selection.IndianKites));
-		Scenes.Click("btnpakistani");
+		Program.Click("btnpakistani");
 		Scenes.Run(3);
 		Assert.Equal(-10f, GameObject.Find("nextBtn").transform.localPosition.x);
 
-		Scenes.Click("btnindian");
+		Program.Click("btnindian");
 		Scenes.Run(3);
 		Assert.Equal(-3.66f, GameObject.Find("nextBtn").transform.localPosition.x, 2);
 	}
@@ -122,7 +122,7 @@ public class KiteGameTests
 		Assert.Equal(new[] { "Pakistani kite 2" }, Shown(competition.PakistanKites));
 
 		PlayControlsUpToHold();
-		Scenes.Click("Hold");
+		Program.Click("Hold");
 		Program.WaitFor(() => GameObject.Find(callout).transform.localPosition.y <= 1.05f);
 		Program.WaitFor(() => Scenes.Playing(winSound));
 		Assert.Equal(4.5f, GameObject.Find(otherCallout).transform.localPosition.y);
@@ -176,7 +176,7 @@ public class KiteGameTests
 		PlayerPrefs.SetInt("IndianThreads", 1);
 		Competition competition = Screens.Competition();
 		PlayControlsUpToHold();
-		Scenes.Click("ready");
+		Program.Click("ready");
 		foreach (string handler in new[] { "Right_Btn", "Down_Btn", "Up_Btn", "Left_Btn", "Charhi_Btn" })
 		{
 			competition.gameObject.SendMessage(handler);

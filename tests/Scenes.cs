@@ -25,9 +25,6 @@ static class Scenes
 	public static bool Playing(string name) { return GameObject.Find(name).GetComponent<AudioSource>().isPlaying; }
 	public static bool Emitting(string name) { return GameObject.Find(name).GetComponent<ParticleSystem>().isPlaying; }
 
-	// The mouse-up that the host sends to a clicked object.
-	public static void Click(string name) { GameObject.Find(name).SendMessage("OnMouseUp"); }
-
 	// A trigger contact as the physics engine delivers it: only from an enabled collider.
 	public static void Touch(GameObject target, Collider other) { if (other.enabled) target.SendMessage("OnTriggerEnter", other); }
 

@@ -89,7 +89,7 @@ public class SpaGardenTests
 			if (step == "cucumber") Assert.True(GameObject.Find("mask").GetComponent<SpriteRenderer>().color.a >= 1);
 			if (step == "soaptable") Assert.True(GameObject.Find("mask").GetComponent<SpriteRenderer>().color.a <= 0);
 			Silence();
-			Scenes.Click(step);
+			Program.Click(step);
 			Scenes.Run(0.2f);
 			Assert.Equal(withCheers, Cheers.All(Scenes.Emitting));
 			Assert.True(cheer[i] == null || Scenes.Playing(cheer[i]) == withCheers);
@@ -99,7 +99,7 @@ public class SpaGardenTests
 
 		// colliderscript lights showertable1 once the shampoo is used up.
 		GameObject.Find("showertable1").GetComponent<tk2dButton>().enabled = true;
-		Scenes.Click("showertable1");
+		Program.Click("showertable1");
 		Scenes.Run(1);
 		Assert.Equal(-2.72f, GameObject.Find("shower4").transform.localPosition.x, 3);
 		if (withCheers)
